@@ -46,8 +46,8 @@ namespace Pivot_Table.Pages
                     __builder2.OpenComponent<Syncfusion.Blazor.PivotView.PivotViewDisplayOption>(7);
                     // The chart is the primary view. View.Table sets the table as the other view
                     // that users can switch to.
-                    __builder2.AddAttribute(8, "Primary", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Syncfusion.Blazor.PivotView.Primary>(Primary.Chart));
-                    __builder2.AddAttribute(9, "View", (object)Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Syncfusion.Blazor.PivotView.View>(View.Table));
+                    __builder2.AddAttribute(8, "Primary", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Syncfusion.Blazor.PivotView.Primary>(Primary.Chart));
+                    __builder2.AddAttribute(9, "View", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Syncfusion.Blazor.PivotView.View>(View.Table));
                     __builder2.CloseComponent();
                     // This whitespace markup takes its own sequence slot. Removing it would not
                     // shift the numbers that follow, because they are literals.
@@ -99,16 +99,13 @@ namespace Pivot_Table.Pages
                 // Cast to IDictionary below so keys can be added by string name. The dynamic
                 // member syntax needs names fixed at compile time.
                 dynamic exp = new ExpandoObject() ; // dynamic mapping
-                int i = 0;
-                foreach (var item in str) // iterate the fields to bind
+                foreach (var propName in str) // iterate the fields to bind
                 {
-                    var propName = item;
                     // Reflection copies each value boxed with its declared type: Sold stays int,
                     // Amount stays double, and the rest stay string. The pivot sums the numbers
                     // and groups by the strings.
                     var propValue = option.GetType().GetProperty(propName).GetValue(option);
                     ((IDictionary<String, Object>)exp).Add(propName, propValue); // add data to expando object
-                    i += 1;
                 }
                 // add data to final list
                 list.Add(exp);
