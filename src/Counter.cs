@@ -89,29 +89,29 @@ namespace Pivot_Table.Pages
             // would then throw. A repeated name would make the dictionary Add throw, because
             // ExpandoObject keys are unique. The order of this list sets the key order in every
             // row.
-            List<string> str = new List<string>(){"Sold","Amount","Country","Products","Year","Quarter"}; // initialize list
-            List<ExpandoObject> lisD = new();
+            List<string> propNames = new List<string>(){"Sold","Amount","Country","Products","Year","Quarter"}; // initialize list
+            List<ExpandoObject> expandoList = new();
             // Builds one ExpandoObject per ProductDetails record, in the same order as
-            // GetProductData. Each row gets exactly the six keys in str. The rows are appended to
-            // list, not to lisD.
-            foreach (var option in ProductDetails.GetProductData().ToList()) // Get product data and add to list
+            // GetProductData. Each row gets exactly the six keys in propNames. The rows are
+            // appended to list, not to expandoList.
+            foreach (var product in ProductDetails.GetProductData().ToList()) // Get product data and add to list
             {
                 // Cast to IDictionary below so keys can be added by string name. The dynamic
                 // member syntax needs names fixed at compile time.
                 dynamic exp = new ExpandoObject() ; // dynamic mapping
-                foreach (var propName in str) // iterate the fields to bind
+                foreach (var propName in propNames) // iterate the fields to bind
                 {
                     // Reflection copies each value boxed with its declared type: Sold stays int,
                     // Amount stays double, and the rest stay string. The pivot sums the numbers
                     // and groups by the strings.
-                    var propValue = option.GetType().GetProperty(propName).GetValue(option);
+                    var propValue = product.GetType().GetProperty(propName).GetValue(product);
                     ((IDictionary<String, Object>)exp).Add(propName, propValue); // add data to expando object
                 }
                 // add data to final list
                 list.Add(exp);
             }
-            // Returns lisD, which is a separate collection from list.
-            return lisD;
+            // Returns expandoList, which is a separate collection from list.
+            return expandoList;
         }
 
         /// <summary>
